@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Inherits all click, sound and panel behaviour from ElementBhvr unchanged.
+/// </summary>
+public class DineroBhvr : ElementBhvr {
+	
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Vuforia
+{
+    /// <summary>
+    /// Empty concrete component; everything comes from HideExcessAreaAbstractBehaviour.
+    /// </summary>
+    public class HideExcessAreaBehaviour : HideExcessAreaAbstractBehaviour
+    {
+    }
+}
