@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Sits on the capture region. Gives the region's camera a new render texture shaped like the
+/// region, x by z, at a fixed width.
+/// </summary>
+public class RenderTextureCamera : MonoBehaviour
+{
+	public int ancho = 512;
+
+	public void RecalculateTextureSize ()
+	{
+		Camera camara = GameObject.Find ("Render_Texture_Camera").GetComponent<Camera> ();
+		int alto = (int)(ancho * transform.localScale.z / transform.localScale.x);
+		camara.targetTexture = new RenderTexture (ancho, alto, 24);
+	}
+}
