@@ -26,11 +26,12 @@ public class BarraSplash : MonoBehaviour
     void Update()
     {
         imagen.fillAmount += Time.deltaTime / 2;
-        // Exact equality still works because fillAmount is clamped to 1; LoadLevel is then called
-        // again on every frame until the scene changes.
+        // Exact equality still works because fillAmount is clamped to 1; disabling this script
+        // then stops Update, so LoadLevel is called only once.
         if (imagen.fillAmount == 1)
         {
             GameObject.Find("Fading").GetComponent<Fading>().LoadLevel("MenuPrincipal");
+            this.enabled = false;
         }
     }
 }

@@ -27,11 +27,11 @@ public class ShowIfFirstTime : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only alpha changes here, so the overlay still takes input until the scene reloads; the saved
-	/// key hides it fully from then on.
+	/// Hides the overlay as Start does once the key is saved, so it stops taking input at once.
 	/// </summary>
 	public void HideCanvas(){
 		canvasGroup.alpha = 0;
+		canvasGroup.interactable = canvasGroup.blocksRaycasts = false;
 		PlayerPrefs.SetInt (hasAlreadyBeenInMenu, 1);
 	}
 }
