@@ -36,7 +36,8 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static string persistentDataPath => Player.DataPath;
+		/// <summary>The folder exists, as on the device.</summary>
+		public static string persistentDataPath => Directory.CreateDirectory(Player.DataPath).FullName;
 		public static string loadedLevelName { get; internal set; } = "";
 
 		public static void OpenURL(string url)
@@ -69,7 +70,6 @@ namespace UnityEngine
 
 		static void Escribir(Dictionary<string, string> d)
 		{
-			Directory.CreateDirectory(Application.persistentDataPath);
 			List<string> lineas = new List<string>();
 			foreach (KeyValuePair<string, string> par in d) lineas.Add(par.Key + "=" + par.Value);
 			File.WriteAllLines(Ruta, lineas);

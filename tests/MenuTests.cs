@@ -91,7 +91,6 @@ public class MenuTests : Host
 	{
 		Player.Reset();
 		Player.DataPath = carpeta;
-		Directory.CreateDirectory(carpeta);
 		Player.Scene("MenuPrincipal", Menu);
 		Application.LoadLevel("MenuPrincipal");
 		Player.Frame();
