@@ -54,51 +54,51 @@ public class SpritesRandom : MonoBehaviour
 			sprite6 = icono6.gameObject.GetComponent<Image> ();
 			if (numeroEjecucion == 1) 
 			{
-				// These lines rename the Sprite asset, not the icon's GameObject. Every layout
+				// These lines rename the icons' GameObjects, which Iconomalbien reads. Every layout
 				// holds exactly three names from Iconomalbien's counted group, enough to take
 				// contadorPlanta from 1 to 4.
-				sprite1.sprite.name = "botones_00";
-				sprite2.sprite.name = "botones_12";
-				sprite3.sprite.name = "botones_16";
-				sprite4.sprite.name = "botones_08";
-				sprite5.sprite.name = "botones_22";
-				sprite6.sprite.name = "botones_02";
+				sprite1.name = "botones_00";
+				sprite2.name = "botones_12";
+				sprite3.name = "botones_16";
+				sprite4.name = "botones_08";
+				sprite5.name = "botones_22";
+				sprite6.name = "botones_02";
 			}
 			if (numeroEjecucion == 2) 
 			{
-				sprite1.sprite.name = "botones_06";
-				sprite2.sprite.name = "botones_04";
-				sprite3.sprite.name = "botones_18";
-				sprite4.sprite.name = "botones_10";
-				sprite5.sprite.name = "botones_20";
-				sprite6.sprite.name = "botones_14";
+				sprite1.name = "botones_06";
+				sprite2.name = "botones_04";
+				sprite3.name = "botones_18";
+				sprite4.name = "botones_10";
+				sprite5.name = "botones_20";
+				sprite6.name = "botones_14";
 			}
 			if (numeroEjecucion == 3) 
 			{
-				sprite1.sprite.name = "botones_18";
-				sprite2.sprite.name = "botones_22";
-				sprite3.sprite.name = "botones_06";
-				sprite4.sprite.name = "botones_02";
-				sprite5.sprite.name = "botones_08";
-				sprite6.sprite.name = "botones_12";
+				sprite1.name = "botones_18";
+				sprite2.name = "botones_22";
+				sprite3.name = "botones_06";
+				sprite4.name = "botones_02";
+				sprite5.name = "botones_08";
+				sprite6.name = "botones_12";
 			}
 			if (numeroEjecucion == 4) 
 			{
-				sprite1.sprite.name = "botones_08";
-				sprite2.sprite.name = "botones_12";
-				sprite3.sprite.name = "botones_14";
-				sprite4.sprite.name = "botones_00";
-				sprite5.sprite.name = "botones_18";
-				sprite6.sprite.name = "botones_10";
+				sprite1.name = "botones_08";
+				sprite2.name = "botones_12";
+				sprite3.name = "botones_14";
+				sprite4.name = "botones_00";
+				sprite5.name = "botones_18";
+				sprite6.name = "botones_10";
 			}
 			if (numeroEjecucion == 5) 
 			{
-				sprite1.sprite.name = "botones_10";
-				sprite2.sprite.name = "botones_14";
-				sprite3.sprite.name = "botones_00";
-				sprite4.sprite.name = "botones_12";
-				sprite5.sprite.name = "botones_16";
-				sprite6.sprite.name = "botones_08";
+				sprite1.name = "botones_10";
+				sprite2.name = "botones_14";
+				sprite3.name = "botones_00";
+				sprite4.name = "botones_12";
+				sprite5.name = "botones_16";
+				sprite6.name = "botones_08";
 			}
 			cargar = false;
 		}

@@ -5,9 +5,9 @@ public class TiledTexturBack : MonoBehaviour
 
     public float offset;
     /// <summary>
-    /// Static, so every "water" object scrolls at one shared speed; other objects use a fixed 0.2.
+    /// Each "water" object scrolls at its own speed; other objects use a fixed 0.2.
     /// </summary>
-    public static float scrollSpeed;
+    public float scrollSpeed;
 
     // Update is called once per frame
     public void Update()
