@@ -94,7 +94,7 @@ namespace UnityEngine
 			if (c is Transform nuevo)
 			{
 				// A RectTransform takes the place of the plain Transform.
-				nuevo.Copiar(t);
+				nuevo.Tomar(t);
 				componentes[componentes.IndexOf(t)] = nuevo;
 				nuevo.go = this;
 				t = nuevo;
@@ -190,6 +190,16 @@ namespace UnityEngine
 			localPosition = otro.localPosition;
 			localRotation = otro.localRotation;
 			localScale = otro.localScale;
+		}
+
+		/// <summary>Takes the place of another transform, with its values, parent and children.</summary>
+		internal void Tomar(Transform viejo)
+		{
+			Copiar(viejo);
+			padre = viejo.padre;
+			if (padre != null) padre.hijos[padre.hijos.IndexOf(viejo)] = this;
+			hijos.AddRange(viejo.hijos);
+			foreach (Transform hijo in hijos) hijo.padre = this;
 		}
 
 		internal Vector3 escalaMundo => padre == null ? localScale : Vector3.Scale(padre.escalaMundo, localScale);
