@@ -301,22 +301,18 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float segundos;
 
 		public WaitForSeconds(float seconds) { segundos = seconds; }
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction
+	public sealed class WaitForEndOfFrame
 	{
 	}
 
-	public sealed class AsyncOperation : YieldInstruction
+	public sealed class AsyncOperation
 	{
 		public bool isDone { get; internal set; }
 	}
