@@ -175,7 +175,7 @@ public static class Player
 		{
 			otra = false;
 			foreach (GameObject go in objetos.ToArray())
-				if (go.EnEscena && go.activeInHierarchy) Despertar(go);
+				if (go.EnEscena && go.transform.parent == null && go.activeInHierarchy) Despertar(go);
 			foreach (GameObject go in objetos.ToArray())
 				foreach (Component c in go.componentes.ToArray())
 					if (c is MonoBehaviour m && m.despierto && !m.iniciado && Corre(m))
@@ -281,7 +281,7 @@ public static class Player
 			}
 			if (escenas.TryGetValue(nombre, out Action construir)) construir();
 			foreach (GameObject go in objetos.ToArray())
-				if (go.EnEscena && go.activeInHierarchy) Despertar(go);
+				if (go.EnEscena && go.transform.parent == null && go.activeInHierarchy) Despertar(go);
 			op.isDone = true;
 			foreach (GameObject go in quedan)
 				if (go.EnEscena) Enviar(go, "OnLevelWasLoaded", 0);
