@@ -1,6 +1,7 @@
 // Stand-in for the Vuforia AR SDK: a trackable has a name and, for an image target, a size, both
-// set by the host; the host changes its status (the camera seeing or losing the page) and every
-// registered handler hears of it. The SDK's empty behaviour bases are here as plain behaviours.
+// set by the host; its status starts UNKNOWN, a handler hears it as soon as it registers, and when
+// the host changes it (the camera seeing or losing the page) every registered handler hears of it.
+// The SDK's empty behaviour bases are here as plain behaviours.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -13,15 +14,18 @@ namespace Vuforia
 
 	public class TrackableBehaviour : MonoBehaviour
 	{
-		public enum Status { NOT_FOUND, DETECTED, TRACKED, EXTENDED_TRACKED }
+		public enum Status { UNKNOWN, NOT_FOUND, DETECTED, TRACKED }
 
 		List<ITrackableEventHandler> manejadores = new List<ITrackableEventHandler>();
 
 		public string TrackableName { get; internal set; }
 		public Status CurrentStatus { get; private set; }
 
-		public void RegisterTrackableEventHandler(ITrackableEventHandler trackableEventHandler) =>
+		public void RegisterTrackableEventHandler(ITrackableEventHandler trackableEventHandler)
+		{
 			manejadores.Add(trackableEventHandler);
+			trackableEventHandler.OnTrackableStateChanged(Status.UNKNOWN, CurrentStatus);
+		}
 
 		internal void Cambiar(Status nuevo)
 		{

@@ -1,6 +1,7 @@
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using Vuforia;
 using Xunit;
 
 public class GameTests : Host
@@ -26,8 +27,6 @@ public class GameTests : Host
 	[Fact]
 	public void Job18_TheLeverStartsTheBeltAndTappedStonesScore()
 	{
-		General.NombreLaminaCaptura = "ST_S1_C3";
-		General.limpio = false;
 		GeneracionPiedras.Counter = 0;
 		PulsacionPalanca.active = false;
 		Random.InitState(3);
@@ -65,6 +64,18 @@ public class GameTests : Host
 		EliminarEscalado e = Obj("Limpiar").AddComponent<EliminarEscalado>();
 		e.escaladorSize = plato;
 		e.padrePiedras = gen;
+		GameObject region = Obj("Region_Capture_Unity");
+		region.AddComponent<RenderTextureCamera>();
+		region.AddComponent<Region_Capture>();
+		Obj("Render_Texture_Camera", region).AddComponent<Camera>();
+		ImageTargetBehaviour pagina = Obj("Pagina").AddComponent<ImageTargetBehaviour>();
+		ImageTargetBehaviour otra = Obj("Otra").AddComponent<ImageTargetBehaviour>();
+		Player.Target(pagina, "ST_S1_C3", new Vector2(200, 100));
+		Player.Target(otra, "ST_T1L1", new Vector2(200, 100));
+		pagina.gameObject.AddComponent<DefaultTrackableEventHandlerVarias>().objetosEscena = new GameObject[0];
+		otra.gameObject.AddComponent<DefaultTrackableEventHandlerVarias>().objetosEscena = new GameObject[0];
+		Player.Frame();
+		Player.Status(pagina, TrackableBehaviour.Status.TRACKED);
 
 		Player.Run(3.1f);
 		Assert.Equal(0, gen.transform.childCount);
@@ -109,8 +120,10 @@ public class GameTests : Host
 		plato.transform.localScale = new Vector3(0.7f, 1, 1);
 		Player.Frame();
 		Assert.Equal(0, gen.transform.childCount);
-		General.NombreLaminaCaptura = "ST_T1L1";
-		General.limpio = true;
+		Player.Status(pagina, TrackableBehaviour.Status.NOT_FOUND);
+		Player.Status(otra, TrackableBehaviour.Status.TRACKED);
+		Player.Frame();
+		Player.Status(otra, TrackableBehaviour.Status.NOT_FOUND);
 		Player.Run(3.5f);
 		Assert.False(label.gameObject.activeSelf);
 		Assert.Equal(0, gen.transform.childCount);

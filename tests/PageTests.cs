@@ -11,9 +11,7 @@ public class PageTests : Host
 
 	public PageTests()
 	{
-		General.limpio = true;
-		General.hayCaptura = General.aparecer = General.desaparecer = General.foto = General.activado = false;
-		General.NombreLaminaCaptura = "";
+		General.hayCaptura = General.aparecer = General.foto = false;
 		region = Obj("Region_Capture_Unity");
 		region.AddComponent<RenderTextureCamera>();
 		region.AddComponent<Region_Capture>();
@@ -169,6 +167,34 @@ public class PageTests : Host
 		Ver(false);
 		Player.Frame();
 		Assert.True(caja.isKinematic);
+
+		// Two pages in one scene: each handler follows its own page, not the one that updates last.
+		GameObject a = Obj("A"), b = Obj("B");
+		Pagina<DefaultTrackableEventHandlerVarias>("A", 200, 100).objetosEscena = new[] { a, b };
+		ImageTargetBehaviour paginaA = itb;
+		Pagina<DefaultTrackableEventHandlerVarias>("B", 100, 300).objetosEscena = new[] { a, b };
+		Player.Frame();
+		Player.Status(paginaA, TrackableBehaviour.Status.TRACKED);
+		Player.Frame();
+		Player.Status(paginaA, TrackableBehaviour.Status.NOT_FOUND);
+		Player.Frame();
+		Ver(true);
+		Color verde = new Color(0, 1, 0);
+		Graphics.Blit(Dibujo(verde), camara.targetTexture);
+		Player.Frame();
+		Assert.True(b.activeSelf);
+		Assert.False(a.activeSelf);
+		Assert.Equal(new Vector3(10, 1, 30), region.transform.localScale);
+		Assert.Equal(verde, General.imgTextura.GetPixel(0, 0));
+		Assert.Equal("B", General.NombreLaminaCaptura);
+		Ver(false);
+		Player.Frame();
+		Player.Status(paginaA, TrackableBehaviour.Status.TRACKED);
+		Player.Frame();
+		Assert.True(a.activeSelf);
+		Assert.False(b.activeSelf);
+		Assert.Equal(new Vector3(20, 1, 10), region.transform.localScale);
+		Assert.Equal("A", General.NombreLaminaCaptura);
 	}
 
 	[Fact]

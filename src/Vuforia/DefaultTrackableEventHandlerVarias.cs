@@ -25,9 +25,10 @@ namespace Vuforia
 
         private void Update()
         {
-            // Rewrites the captured sheet name every frame while tracking is in use, so it follows
-            // this target.
-            if (General.limpio == false)
+            // Rewrites the captured sheet name every frame while tracking is in use and this target
+            // is the one found, so it follows the page seen.
+            if (General.limpio == false && (mTrackableBehaviour.CurrentStatus == TrackableBehaviour.Status.DETECTED ||
+                mTrackableBehaviour.CurrentStatus == TrackableBehaviour.Status.TRACKED))
             {
                 General.NombreLaminaCaptura = string.Empty + mTrackableBehaviour.TrackableName;
                 General.activado = true;

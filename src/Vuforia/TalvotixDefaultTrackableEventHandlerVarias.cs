@@ -29,11 +29,12 @@ namespace Vuforia
 		#region UNTIY_MONOBEHAVIOUR_METHODS
 		
 		/// <summary>
-		/// While limpio is false, this publishes the page name and activado every frame. Losing
-		/// tracking stops it by setting limpio.
+		/// While limpio is false and this page is the one found, this publishes the page name and
+		/// activado every frame. Losing tracking stops it by setting limpio.
 		/// </summary>
 		void Update () {
-			if (General.limpio == false) {
+			if (General.limpio == false && (mTrackableBehaviour.CurrentStatus == TrackableBehaviour.Status.DETECTED ||
+			    mTrackableBehaviour.CurrentStatus == TrackableBehaviour.Status.TRACKED)) {
 				General.NombreLaminaCaptura = "" + mTrackableBehaviour.TrackableName;
 				General.activado=true;
 			}
