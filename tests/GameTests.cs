@@ -64,14 +64,8 @@ public class GameTests : Host
 		EliminarEscalado e = Obj("Limpiar").AddComponent<EliminarEscalado>();
 		e.escaladorSize = plato;
 		e.padrePiedras = gen;
-		GameObject region = Obj("Region_Capture_Unity");
-		region.AddComponent<RenderTextureCamera>();
-		region.AddComponent<Region_Capture>();
-		Obj("Render_Texture_Camera", region).AddComponent<Camera>();
-		ImageTargetBehaviour pagina = Obj("Pagina").AddComponent<ImageTargetBehaviour>();
-		ImageTargetBehaviour otra = Obj("Otra").AddComponent<ImageTargetBehaviour>();
-		Player.Target(pagina, "ST_S1_C3", new Vector2(200, 100));
-		Player.Target(otra, "ST_T1L1", new Vector2(200, 100));
+		Region();
+		ImageTargetBehaviour pagina = Pagina("ST_S1_C3", 200, 100), otra = Pagina("ST_T1L1", 200, 100);
 		pagina.gameObject.AddComponent<DefaultTrackableEventHandlerVarias>().objetosEscena = new GameObject[0];
 		otra.gameObject.AddComponent<DefaultTrackableEventHandlerVarias>().objetosEscena = new GameObject[0];
 		Player.Frame();

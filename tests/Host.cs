@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using Vuforia;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -47,6 +48,24 @@ public abstract class Host : IDisposable
 		Animation a = go.GetComponent<Animation>() ?? go.AddComponent<Animation>();
 		foreach (string n in names) a.AddClip(new AnimationClip(length), n);
 		return a;
+	}
+
+	/// <summary>The capture region that the page handlers fit to the page seen; its camera, returned.</summary>
+	protected static Camera Region()
+	{
+		GameObject region = Obj("Region_Capture_Unity");
+		region.AddComponent<RenderTextureCamera>();
+		region.AddComponent<Region_Capture>();
+		region.AddComponent<MeshRenderer>();
+		return Obj("Render_Texture_Camera", region).AddComponent<Camera>();
+	}
+
+	/// <summary>A page the camera can see: an image target named and sized.</summary>
+	protected static ImageTargetBehaviour Pagina(string nombre, float ancho, float alto)
+	{
+		ImageTargetBehaviour itb = Obj("Pagina " + nombre).AddComponent<ImageTargetBehaviour>();
+		Player.Target(itb, nombre, new Vector2(ancho, alto));
+		return itb;
 	}
 
 	/// <summary>An object with a Text, an Image or another component, returned.</summary>

@@ -12,20 +12,13 @@ public class PageTests : Host
 	public PageTests()
 	{
 		General.hayCaptura = General.aparecer = General.foto = false;
-		region = Obj("Region_Capture_Unity");
-		region.AddComponent<RenderTextureCamera>();
-		region.AddComponent<Region_Capture>();
-		region.AddComponent<MeshRenderer>();
-		camara = Obj("Render_Texture_Camera", region).AddComponent<Camera>();
+		camara = Region();
+		region = camara.transform.parent.gameObject;
 	}
 
-	/// <summary>A page seen through the camera: an image target named and sized, with its handler.</summary>
-	T Pagina<T>(string nombre, float ancho, float alto) where T : Component, new()
-	{
-		itb = Obj("Pagina " + nombre).AddComponent<ImageTargetBehaviour>();
-		Player.Target(itb, nombre, new Vector2(ancho, alto));
-		return itb.gameObject.AddComponent<T>();
-	}
+	/// <summary>A page seen through the camera, with its handler.</summary>
+	T Pagina<T>(string nombre, float ancho, float alto) where T : Component, new() =>
+		(itb = Pagina(nombre, ancho, alto)).gameObject.AddComponent<T>();
 
 	void Ver(bool visto) => Player.Status(itb, visto ? TrackableBehaviour.Status.TRACKED : TrackableBehaviour.Status.NOT_FOUND);
 
