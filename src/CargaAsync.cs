@@ -16,7 +16,7 @@ public class CargaAsync : MonoBehaviour {
 	
 	/// <summary>
 	/// Runs as a coroutine. It removes the shared sound and then loads the scene whose name is in
-	/// General.NombreEscenaActual.
+	/// General.EscenaPulsada, the scene whose button was pressed.
 	/// </summary>
 	IEnumerator Start(){
 		textura = gameObject.GetComponent<Image>();
@@ -25,7 +25,7 @@ public class CargaAsync : MonoBehaviour {
 		sonido = GameObject.Find("SonidoGeneral(Clone)");
 		Destroy (sonido);
 		General.sonidoGeneral = false;
-		Escena = General.NombreEscenaActual;
+		Escena = General.EscenaPulsada;
 		if (Escena == "ClassroomChapter1") {
 			textura = ClassroomChapter1;
 		}

@@ -74,6 +74,12 @@ public class Fotografia : MonoBehaviour {
         ScreenshotManager.ImageFinishedSaving += new System.Action<string>(ImageAssetSaved);
     }
 
+    void OnDestroy()
+    {
+        ScreenshotManager.ScreenshotFinishedSaving -= new System.Action<string>(ScreenshotSaved);
+        ScreenshotManager.ImageFinishedSaving -= new System.Action<string>(ImageAssetSaved);
+    }
+
     IEnumerator HideGUI()
     {
         General.foto = false;

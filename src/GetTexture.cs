@@ -38,7 +38,9 @@ public class GetTexture : MonoBehaviour {
 		// active before reading.
 		RenderTexture.active = obj.GetComponent<Camera>().targetTexture;
 
-		Texture2D tex = new Texture2D(obj.GetComponent<Camera>().targetTexture.width, obj.GetComponent<Camera>().targetTexture.height);//crea la ext. con los dos param anteriores
+		// The previous capture's texture is released before a new one takes its place.
+		Destroy(textura);
+		Texture2D tex = textura = new Texture2D(obj.GetComponent<Camera>().targetTexture.width, obj.GetComponent<Camera>().targetTexture.height);//crea la ext. con los dos param anteriores
 
 
 		tex.ReadPixels(new Rect(0, 0, obj.GetComponent<Camera>().targetTexture.width, obj.GetComponent<Camera>().targetTexture.height), 0, 0);//inserta las texturas de la imagen a capturar en ortho de la cama,como se ve entera la aplano completo uno a uno en tex.

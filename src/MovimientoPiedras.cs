@@ -44,10 +44,11 @@ public class MovimientoPiedras : MonoBehaviour {
 
 	void OnMouseDown () {
 		PulsacionPalanca.active = true;
-		// Good stones add a point and disappear after 0.3 s.
+		// Good stones add a point once and disappear after 0.3 s.
 		if (gameObject.name == "B") {
 			GeneracionPiedras.first = false;
 			GeneracionPiedras.Counter++;
+			gameObject.GetComponent<Collider>().enabled = false;
 			StartCoroutine (destruccion ());
 		}
 		

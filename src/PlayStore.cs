@@ -13,7 +13,7 @@ public class PlayStore : MonoBehaviour {
 #if UNITY_IOS
        Application.OpenURL(urlIOS);
 #endif
-#if UNITY_EDITOR
+#if UNITY_EDITOR && !UNITY_ANDROID && !UNITY_IOS
         Application.OpenURL("market://details?id=" + url);
 #endif
     }

@@ -24,6 +24,7 @@ public class Region_Capture : MonoBehaviour
 			Texture2D tex = new Texture2D (textura.width, textura.height);
 			tex.ReadPixels (new Rect (0, 0, textura.width, textura.height), 0, 0);
 			tex.Apply ();
+			Destroy (General.imgTextura);
 			General.imgTextura = tex;
 			General.hayCaptura = true;
 			capturaVacia = false;

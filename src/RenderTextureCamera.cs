@@ -7,11 +7,14 @@ using UnityEngine;
 public class RenderTextureCamera : MonoBehaviour
 {
 	public int ancho = 512;
+	RenderTexture textura;
 
 	public void RecalculateTextureSize ()
 	{
 		Camera camara = GameObject.Find ("Render_Texture_Camera").GetComponent<Camera> ();
 		int alto = (int)(ancho * transform.localScale.z / transform.localScale.x);
-		camara.targetTexture = new RenderTexture (ancho, alto, 24);
+		// The texture made for the previous page is released before the new one replaces it.
+		Destroy (textura);
+		camara.targetTexture = textura = new RenderTexture (ancho, alto, 24);
 	}
 }

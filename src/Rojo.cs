@@ -5,10 +5,10 @@ public class Rojo : MonoBehaviour {
 	public GameObject desactivar;
 
 /// <summary>
-/// Both objects are set active; nothing is hidden by this click.
+/// Shows objeto and hides desactivar.
 /// </summary>
 void OnMouseDown(){
 		objeto.SetActive (true);
-		desactivar.SetActive (true);
+		desactivar.SetActive (false);
 	}
 }

@@ -249,6 +249,8 @@ public static class Player
 		if (go.destruido) return;
 		go.transform.Soltar();
 		foreach (Transform hijo in go.transform) Quitar(hijo.gameObject);
+		foreach (Component c in go.componentes)
+			if (c is MonoBehaviour m && m.despierto) Llamar(m, "OnDestroy", null);
 		go.destruido = true;
 		foreach (Component c in go.componentes) c.destruido = true;
 		objetos.Remove(go);

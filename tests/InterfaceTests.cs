@@ -229,8 +229,8 @@ public class InterfaceTests : Host
 		azul.Primero = primero;
 		azul.Segundo = segundo;
 		Rojo rojo = Solid("Rojo").AddComponent<Rojo>();
-		rojo.objeto = primero;
-		rojo.desactivar = segundo;
+		rojo.objeto = segundo;
+		rojo.desactivar = primero;
 		GameObject ver = Obj("Ver"), cerrar = Obj("Cerrar"), roca = Obj("Roca"), boton = Obj("Boton");
 		ver.AddComponent<ClickPreview>().preview = cerrar.AddComponent<CerrarPreview>().preview = preview;
 		roca.AddComponent<DescativarGameObjectRock>();
@@ -242,7 +242,7 @@ public class InterfaceTests : Host
 		Player.Tap(azul.gameObject);
 		Assert.Equal("True False", $"{primero.activeSelf} {segundo.activeSelf}");
 		Player.Tap(rojo.gameObject);
-		Assert.Equal("True True", $"{primero.activeSelf} {segundo.activeSelf}");
+		Assert.Equal("False True", $"{primero.activeSelf} {segundo.activeSelf}");
 		Player.Click(ver);
 		Assert.True(preview.activeSelf);
 		Player.Click(cerrar);

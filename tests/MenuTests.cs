@@ -199,9 +199,14 @@ public class MenuTests : Host
 		GameObject sonido = Obj("SonidoGeneral(Clone)");
 		Object.DontDestroyOnLoad(sonido);
 		General.sonidoGeneral = true;
-		General.NombreEscenaActual = "GreenlandChapter1";
-		With<Image>("Cargando").gameObject.AddComponent<CargaAsync>();
+		Player.Scene("PantallaDeCarga", () => With<Image>("Cargando").gameObject.AddComponent<CargaAsync>());
+		Obj("Volver").AddComponent<CargaScene>();
+		CargaEscenaFadeo capitulo = Obj("Capitulo").AddComponent<CargaEscenaFadeo>();
+		capitulo.nombreEscena = "GreenlandChapter1";
+		capitulo.asyn = "si";
 		Player.Frame();
+		capitulo.Pulsacion();
+		Player.Run(0.9f);
 		Assert.True(sonido == null);
 		Assert.False(General.sonidoGeneral);
 		Assert.Equal("GreenlandChapter1", Application.loadedLevelName);
