@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -10,7 +9,6 @@ public class Iconomalbien : MonoBehaviour
 {
 	private Image sprite;
 	public GameObject padre;
-	static Dictionary<string, int> ap;
 
 	void Start ()
 	{
@@ -20,7 +18,6 @@ public class Iconomalbien : MonoBehaviour
 
 	void OnClick () 
 	{
-		string nombre = sprite.name;
 		switch (sprite.name) 
 		{
 		// Each new name matches no case, so a second tap on the same icon falls through the switch
