@@ -70,14 +70,14 @@ public class Fotografia : MonoBehaviour {
     void Start () {
         tiempo = Time.time;
         contador = Time.time;
-        ScreenshotManager.ScreenshotFinishedSaving += new System.Action<string>(ScreenshotSaved);
-        ScreenshotManager.ImageFinishedSaving += new System.Action<string>(ImageAssetSaved);
+        ScreenshotManager.ScreenshotFinishedSaving += ScreenshotSaved;
+        ScreenshotManager.ImageFinishedSaving += ImageAssetSaved;
     }
 
     void OnDestroy()
     {
-        ScreenshotManager.ScreenshotFinishedSaving -= new System.Action<string>(ScreenshotSaved);
-        ScreenshotManager.ImageFinishedSaving -= new System.Action<string>(ImageAssetSaved);
+        ScreenshotManager.ScreenshotFinishedSaving -= ScreenshotSaved;
+        ScreenshotManager.ImageFinishedSaving -= ImageAssetSaved;
     }
 
     IEnumerator HideGUI()
