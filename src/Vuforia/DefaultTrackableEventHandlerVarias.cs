@@ -72,9 +72,9 @@ namespace Vuforia
                     // Region size is the target size over 10 with a fixed height of 1; for example
                     // a 200 by 100 target gives (20, 1, 10).
                     regioncapture.transform.localScale = 
-                       new Vector3(this.GetComponent<ImageTargetBehaviour>().gameObject.GetComponent<ImageTargetBehaviour>().GetSize().x,
+                       new Vector3(this.GetComponent<ImageTargetBehaviour>().GetSize().x,
                      10,
-                       this.GetComponent<ImageTargetBehaviour>().gameObject.GetComponent<ImageTargetBehaviour>().GetSize().y)/10;
+                       this.GetComponent<ImageTargetBehaviour>().GetSize().y)/10;
 
                     // The render texture is resized after the scale change so it matches the new
                     // region.
