@@ -29,7 +29,7 @@ public class CargaInicialTips : MonoBehaviour {
 	void Start () {
 		// Requires an object named "IDIOMAS" with Traduccion in the scene.
 		Traduccion = GameObject.Find ("IDIOMAS").GetComponent<Traduccion> ();
-		ruta = string.Empty + Application.persistentDataPath + "/TipsIniciales.txt";
+		ruta = Application.persistentDataPath + "/TipsIniciales.txt";
 		Load();
 
 	}
