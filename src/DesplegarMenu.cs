@@ -57,7 +57,7 @@ public class DesplegarMenu : MonoBehaviour {
                 // the y checks stop overshooting.
                 if (rec.position.y <= focus.transform.position.y && General.EstadoDesplegador == 1)
                 {
-                    rec.position = Vector3.MoveTowards(rec.position, new Vector3(focus.transform.position.x, focus.transform.position.y, focus.transform.position.z), velocidad);
+                    rec.position = Vector3.MoveTowards(rec.position, focus.transform.position, velocidad);
                 }
                 if (rec.position.y >= 0 && General.EstadoDesplegador == 2)
                 {
@@ -72,7 +72,7 @@ public class DesplegarMenu : MonoBehaviour {
             {
                 if (rec.position.y <= focus.transform.position.y && General.EstadoDesplegadorAPPS == 1)
                 {
-                    rec.position = Vector3.MoveTowards(rec.position, new Vector3(focus.transform.position.x, focus.transform.position.y, focus.transform.position.z), velocidad);
+                    rec.position = Vector3.MoveTowards(rec.position, focus.transform.position, velocidad);
                 }
                 if (rec.position.y >= 0 && General.EstadoDesplegadorAPPS == 2)
                 {

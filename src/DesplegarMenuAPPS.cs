@@ -38,7 +38,7 @@ public class DesplegarMenuAPPS : MonoBehaviour {
             // Moves up to focus while in state 1, and back to padre while in state 2.
             if (rec.position.y <= focus.transform.position.y && General.EstadoDesplegadorAPPS == 1)
             {
-                rec.position = Vector3.MoveTowards(rec.position, new Vector3(focus.transform.position.x, focus.transform.position.y, focus.transform.position.z), velocidad);
+                rec.position = Vector3.MoveTowards(rec.position, focus.transform.position, velocidad);
             }
             if (rec.position.y >= 0 && General.EstadoDesplegadorAPPS == 2)
             {

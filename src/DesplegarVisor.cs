@@ -43,12 +43,12 @@ public class DesplegarVisor : MonoBehaviour {
             {
                 // The sprite follows the state: minus while open, plus while closed.
                 image.sprite = menos;
-                rec.position = Vector3.MoveTowards(rec.position, new Vector3(focus.transform.position.x, focus.transform.position.y, focus.transform.position.z), velocidad);
+                rec.position = Vector3.MoveTowards(rec.position, focus.transform.position, velocidad);
             }
             if (rec.position.y >= 0 && General.EstadoVisor == 2)
             {
                 image.sprite = mas;
-                rec.position = Vector3.MoveTowards(rec.position, new Vector3(focus2.transform.position.x, focus2.transform.position.y, focus2.transform.position.z), velocidad);
+                rec.position = Vector3.MoveTowards(rec.position, focus2.transform.position, velocidad);
             }
         }
     }
