@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class RaycastLaberinto : MonoBehaviour {
 	public float velocidad = 2;
-	private Vector3 nina;
+	private Vector3 destino;
 	private float alturaInicial;
 	private RaycastHit hit;
 	public Camera camara; 
@@ -17,13 +17,13 @@ public class RaycastLaberinto : MonoBehaviour {
 		antonia.GetComponent<Animation> () ["reposo"].speed = 0.5F;
 		alturaInicial = transform.position.y+ 0.12f;
 		GetComponent<Rigidbody>().freezeRotation=true;
-		nina = objetoInicial.transform.position;
+		destino = objetoInicial.transform.position;
 	}
 
 	void Update () {
 		// Pinning the target's height keeps LookAt level, so the character never tilts toward the
 		// tapped point.
-		nina.y =alturaInicial;
+		destino.y =alturaInicial;
 		if (Input.GetMouseButtonDown(0)){
 			Ray  ray  = camara.ScreenPointToRay(Input.mousePosition);
 			if(Physics.Raycast(ray, out hit)){
@@ -31,7 +31,7 @@ public class RaycastLaberinto : MonoBehaviour {
 				// Only hits on the collider named Suelo set a new target.
 				if (hit.collider.name == "Suelo") {
 					antonia.GetComponent<Animation>().Play("andar");
-					nina = hit.point;
+					destino = hit.point;
 					pulsado=true;
 				}
 			}
@@ -39,8 +39,8 @@ public class RaycastLaberinto : MonoBehaviour {
 		if (pulsado) {
 			// The character moves velocidad units per frame and stops once it is within 2 units of
 			// the target.
-			if (Vector3.Distance (transform.position, nina) >= 2) {
-				transform.LookAt (nina);	
+			if (Vector3.Distance (transform.position, destino) >= 2) {
+				transform.LookAt (destino);	
 				transform.Translate(0,0,velocidad);
 			}else{
 				pulsado=false;

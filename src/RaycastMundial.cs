@@ -7,7 +7,7 @@ public class RaycastMundial : MonoBehaviour
 	public GameObject futbolista;
 	public int velocidad = 2;
 	public GameObject pelota;
-	Vector3 nina;
+	Vector3 destino;
 	float alturaInicial;
 
 	public Camera camara;
@@ -17,7 +17,7 @@ public class RaycastMundial : MonoBehaviour
 	void Start ()
 	{
 		alturaInicial = transform.position.y;
-		nina = transform.position;
+		destino = transform.position;
 		General.activo = true;
 		ayudaInicial = true;
 	}
@@ -31,7 +31,7 @@ public class RaycastMundial : MonoBehaviour
 		}
 		// Keeps the target at the starting height, so the character stays level wherever the ray
 		// hits.
-		nina.y = alturaInicial;
+		destino.y = alturaInicial;
 		if (Input.GetMouseButtonDown (0)) 
 		{
 			Ray ray = camara.ScreenPointToRay (Input.mousePosition);
@@ -43,15 +43,15 @@ public class RaycastMundial : MonoBehaviour
 				{
 					General.activo = true;
 					pelota.SetActive (true);
-					nina = hit.point;
+					destino = hit.point;
 				}
 			}
 		}
 		// Translate moves velocidad units per frame, not time-scaled. With a step no larger than
 		// the 2-unit stop radius, the character stops instead of overshooting.
-		if (Vector3.Distance (transform.position, nina) >= 2.0f) 
+		if (Vector3.Distance (transform.position, destino) >= 2.0f) 
 		{
-			transform.LookAt (nina);
+			transform.LookAt (destino);
 			transform.Translate (0, 0, velocidad);
 			futbolista.GetComponent<Animation> ().Play ("Correr");
 		} 
