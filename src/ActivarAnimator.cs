@@ -3,10 +3,10 @@ using UnityEngine;
 public class ActivarAnimator : MonoBehaviour
 {
 
+	private Animator animator;
 	/// <summary>
 	/// Hidden unless the Animator's base layer is in the "Pausa" state.
 	/// </summary>
-	private Animator animator;
 	public GameObject Activador;
 
 	// Use this for initialization

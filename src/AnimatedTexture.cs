@@ -41,7 +41,7 @@ public float framesPerSecond = 10f;
 				gameObject.GetComponent<Image>().sprite = sprites3;
 				imagen.transform.parent.gameObject.GetComponent<Animator>().enabled=true;
 				// Fill grows 0.8 per second, so it would take 1.25 s to fill. The band lasts about
-				// 0.8 s, so line 103 snaps it to 1.
+				// 0.8 s, so the next band snaps it to 1.
 				imagen.transform.GetComponent<Image>().fillAmount = imagen.transform.GetComponent<Image>().fillAmount + 0.8f * Time.deltaTime;
 			}
 			if(frame > 26){

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public class Secuencia : MonoBehaviour {
 
 	/// <summary>
-	/// Shown code never reads longitud.
+	/// Nothing reads longitud.
 	/// </summary>
 	public int longitud=6;
 	int random; 
