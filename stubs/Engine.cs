@@ -76,8 +76,6 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key) => Leer().ContainsKey(key);
-		public static int GetInt(string key, int defaultValue = 0) =>
-			Leer().TryGetValue(key, out string v) && int.TryParse(v, out int n) ? n : defaultValue;
 
 		public static void SetInt(string key, int value)
 		{
@@ -130,17 +128,13 @@ namespace UnityEngine
 		public void Play() => isPlaying = true;
 	}
 
-	public enum WrapMode { Once = 1, Loop = 2 }
-
 	public class AnimationClip : Object
 	{
 		public float length { get; }
-		public WrapMode wrapMode { get; set; }
 
-		public AnimationClip(float length, WrapMode wrapMode = WrapMode.Once)
+		public AnimationClip(float length)
 		{
 			this.length = length;
-			this.wrapMode = wrapMode;
 		}
 	}
 
@@ -152,7 +146,6 @@ namespace UnityEngine
 		public float time { get; set; }
 		public float speed { get; set; } = 1;
 		public float length { get; internal set; }
-		public WrapMode wrapMode { get; set; }
 	}
 
 	/// <summary>The legacy Animation component: clips play by name and their time runs every frame.</summary>
@@ -167,7 +160,7 @@ namespace UnityEngine
 
 		public void AddClip(AnimationClip clip, string newName)
 		{
-			estados.Add(new AnimationState { name = newName, length = clip.length, wrapMode = clip.wrapMode });
+			estados.Add(new AnimationState { name = newName, length = clip.length });
 		}
 
 		public bool Play() => estados.Count > 0 && Play(estados[0].name);
@@ -211,9 +204,7 @@ namespace UnityEngine
 			{
 				if (!s.reproduciendo) continue;
 				s.time += dt * s.speed;
-				if (s.time < s.length) continue;
-				if (s.wrapMode == WrapMode.Loop) s.time = s.length > 0 ? s.time % s.length : 0;
-				else Parar(s);
+				if (s.time >= s.length) Parar(s);
 			}
 			if (cola.Count > 0 && !isPlaying)
 			{
@@ -226,7 +217,7 @@ namespace UnityEngine
 		internal override Component Copia()
 		{
 			Animation a = (Animation)base.Copia();
-			a.estados = estados.ConvertAll(s => new AnimationState { name = s.name, length = s.length, wrapMode = s.wrapMode, speed = s.speed });
+			a.estados = estados.ConvertAll(s => new AnimationState { name = s.name, length = s.length, speed = s.speed });
 			a.cola = new List<AnimationState>();
 			return a;
 		}

@@ -134,12 +134,6 @@ namespace UnityEngine
 				if (go.EnEscena && go.name == name && go.activeInHierarchy) return go;
 			return null;
 		}
-
-		public void SendMessage(string methodName)
-		{
-			foreach (Component c in componentes.ToArray())
-				if (c is MonoBehaviour m) Player.Llamar(m, methodName, null);
-		}
 	}
 
 	public class Component : Object

@@ -45,7 +45,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; internal set; }
 		public Vector3 point { get; internal set; }
-		public float distance { get; internal set; }
 	}
 
 	public static class Physics
@@ -62,7 +61,7 @@ namespace UnityEngine
 				if (Corte(ray, min, max, out float d) && d < mejor)
 				{
 					mejor = d;
-					hitInfo = new RaycastHit { collider = c, point = ray.origin + ray.direction * d, distance = d };
+					hitInfo = new RaycastHit { collider = c, point = ray.origin + ray.direction * d };
 				}
 			}
 			return hitInfo.collider != null;
